@@ -850,6 +850,7 @@ namespace FileNameConverter
             {
                 // Format: main name/alias:alias:... Each era lists its aliases in the same order,
                 // so get_era_sub_str can map one era's alias to another's.
+                Add("令和/令和:R.:R");
                 Add("平成/平成:H.:H");
                 Add("昭和/昭和:S.:S");
                 Add("大正/大正:T.:T");
