@@ -61,7 +61,8 @@ namespace FileNameConverter.Tests
             Assert.Equal("H.29.09.17", date_str);
 
             Assert.False(date_form.date_form_match_check("20171317_x", ref count, ref kind, ref date_str));
-            Assert.False(date_form.date_form_match_check("aaa_005.txt", ref count, ref kind, ref date_str));
+            // Seven digits are too few for a date.
+            Assert.False(date_form.date_form_match_check("2017091_x", ref count, ref kind, ref date_str));
 
             // 09.17 is read only by ドット区切り, which is off until it is checked.
             Assert.False(date_form.date_form_match_check("09.17_x", ref count, ref kind, ref date_str));
