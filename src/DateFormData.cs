@@ -209,7 +209,17 @@ namespace FileNameConverter
                 // The gg output is the era name (for example 平成), which is assumed to be two
                 // characters long, so the 2-character slot 0 that follows lines up with the year
                 // slot.
-                the_data_str = date_data.ToString("ggyyMMddHHmmss", ci);
+                try
+                {
+                    the_data_str = date_data.ToString("ggyyMMddHHmmss", ci);
+                }
+                catch
+                {
+                    // A date before the calendar's first era has no era name.
+                    MessageBox.Show("DATEのフォーマット変換時、日付を和暦に変換できませんでした。"
+                        , "デバッグ用", MessageBoxButtons.OK);
+                    return String.Empty;
+                }
 
                 // The converted date may fall in a different era from the one the target format
                 // names, for example a Shōwa date written through a Heisei format.
@@ -839,7 +849,7 @@ namespace FileNameConverter
 
             public String get_era_sub_str(int main_index, int sub_index)
             {
-                if (main_index < date_era_name.Count && sub_index < date_era_name[main_index].match_name.Count)
+                if (main_index != -1 && main_index < date_era_name.Count && sub_index < date_era_name[main_index].match_name.Count)
                 {
                     return date_era_name[main_index].match_name[sub_index];
                 }             

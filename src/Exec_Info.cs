@@ -68,9 +68,11 @@ namespace FileNameConverter
         /// </summary>
         public void Clear()
         {
+            mut.WaitOne();
             this.exec_flg = false;
             this.exec_kind = 0;
             this.bgWorker = null;
+            mut.ReleaseMutex();
         }
         public bool exec_flg = false;
         public int exec_kind = 0;

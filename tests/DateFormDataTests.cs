@@ -83,6 +83,8 @@ namespace FileNameConverter.Tests
             // A date outside the target format's era is written with the same alias of its own era.
             Assert.Equal("S.63.01.05", date_form.date_form_change("19880105", "1988", 0, 9));
             Assert.Equal("R.02.01.05", date_form.date_form_change("20200105", "2020", 0, 9));
+            // An era that is not registered has no alias, so the date is written without one.
+            Assert.Equal("45.07.29", date_form.date_form_change("19120729", "1912", 0, 9));
         }
 
         [Fact]

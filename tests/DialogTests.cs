@@ -50,12 +50,16 @@ namespace FileNameConverter.Tests
         }
 
         [Fact]
-        public void A_date_that_cannot_be_read_converts_to_empty_after_its_dialog()
+        public void A_date_that_cannot_be_converted_gives_empty_after_its_dialog()
         {
             DateFormData date_form = DateFormDataTests.NewDateFormData();
             string result = null;
 
             Assert.Equal(1, CloseDialogs(() => result = date_form.date_form_change("2017", "2017", 0, 9)));
+            Assert.Equal(string.Empty, result);
+
+            // A date before the first era cannot be written in an era format.
+            Assert.Equal(1, CloseDialogs(() => result = date_form.date_form_change("18000101", "1800", 0, 9)));
             Assert.Equal(string.Empty, result);
         }
     }
