@@ -739,13 +739,13 @@ namespace FileNameConverter
         }
 
         // 年号
-        public EeaData era_name = new EeaData();
+        public EraData era_name = new EraData();
 
         /// <summary>
         /// Registered eras: each holds a main name and a list of aliases. An alias's position in
         /// that list is what lets an alias be swapped across eras.
         /// </summary>
-        public class EeaData
+        public class EraData
         {
             // データの数
             public int Count = 0;
