@@ -75,7 +75,6 @@ namespace FileNameConverter {
             this.kind = over_write_kind;
             this.change_color = change_color;
             this.disp_comp = disp_comp;
-            return;
         }
     }
 
@@ -198,8 +197,7 @@ namespace FileNameConverter {
         /// immutable strings, so the copy can be changed without affecting the source.
         /// </summary>
         public Comp_Data Clone ( ) {
-            Comp_Data cd_n = (Comp_Data) this.MemberwiseClone();
-            return ( cd_n );
+            return (Comp_Data) this.MemberwiseClone();
         }
 
     }

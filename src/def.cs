@@ -38,10 +38,9 @@ namespace FileNameConverter
         /// </summary>
         static def()
         {
-            DateTime dt = System.DateTime.Now;
             // For 2017/09/17 this gives "170917". The value is taken once per process, so the
             // example keeps the start-up date.
-            now_date = dt.ToString("yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+            now_date = DateTime.Now.ToString("yyMMdd", System.Globalization.CultureInfo.InvariantCulture);
             change_def_bikou = new string[] { "どんな順序でも対応したい場合に使用。そのままの順序での連番、日付のフォーマット変換や、固定形式への変換が可能",
                                             "元のファイル名に日付や連番以外の文字列が点在する場合に使用。後にインデックス文字を付けて順序制御が可能",
                                             "元のファイル名（日付、連番を含む）に付加したい場合に使用",
